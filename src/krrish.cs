@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class krrish : MonoBehaviour {
-	public krrish() {}
 	public virtual void Start() {
 	}
 	public virtual void Update() {
